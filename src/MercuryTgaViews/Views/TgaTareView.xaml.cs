@@ -1,0 +1,33 @@
+using System.Windows;
+using System.Windows.Forms.Integration;
+using CalroVex.MercuryTgaViewModels.ViewModels;
+using CalroVex.PrismUtility;
+
+namespace CalroVex.MercuryTgaViews.Views
+{
+    /// <summary>
+    /// Interaction logic for TgaTareView.xaml
+    /// </summary>
+    internal partial class TgaTareView : View<ITGATareViewModel>
+    {
+        private bool _loadedOnce;
+        public TgaTareView()
+        {
+            InitializeComponent();
+        }
+
+        private void OnIsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            ViewModel.VisibleChanged(Visibility == Visibility.Visible);
+        }
+
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            if (_loadedOnce)
+                return;
+            var trayHost = new WindowsFormsHost() { Child = ViewModel.TrayProgressControl };
+            TrayPanel.Children.Add(trayHost);
+            _loadedOnce = true;
+        }
+    }
+}
