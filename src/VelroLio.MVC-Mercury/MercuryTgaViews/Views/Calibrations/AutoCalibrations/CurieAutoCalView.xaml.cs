@@ -4,9 +4,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
 using CalroVex.InstrumentSupport;
-using CalroVex.MercuryCommonViews.Controls;
 using CalroVex.MercuryTgaViewModels.ViewModels.Calibrations.AutoCalibrations;
-using CalroVex.MercuryTgaViews.Controls;
 using CalroVex.PrismUtility;
 
 namespace CalroVex.MercuryTgaViews.Views.Calibrations.AutoCalibrations

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using CalroVex.MercuryTgaViewModels.Properties;
 using CalroVex.MercuryTgaViewModels.ViewModels.Calibrations.AutoCalibrations;
 using CalroVex.PrismUtility;
 

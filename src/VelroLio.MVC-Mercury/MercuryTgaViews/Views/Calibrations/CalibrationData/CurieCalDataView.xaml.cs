@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using CalroVex.MercuryTgaViewModels.ViewModels.Calibrations;
-using CalroVex.MercuryTgaViewModels.ViewModels.Calibrations.CalData;
 using CalroVex.PrismUtility;
 using MessageBox = System.Windows.MessageBox;
 

@@ -6,6 +6,7 @@ using CalroVex.InstrumentMercuryTypesTga.Actions.Commands.Transducer.WeightCal;
 using CalroVex.MercuryDeviceSupport;
 using CalroVex.MercuryTgaViewModels.ViewModels.Calibrations;
 using CalroVex.PrismUtility;
+using SystemWindowsForms = System.Windows.Forms;
 
 namespace CalroVex.MercuryTgaViews.Views.Calibrations.CalibrationData
 {

@@ -7,7 +7,6 @@ using CalroVex.InstrumentMercuryTypes.Statuses;
 using CalroVex.MercuryCommonViewModels.ViewModels.MercuryTest;
 using CalroVex.MercuryTgaViewModels.ViewModels.Calibrations.WeightCal;
 using CalroVex.PrismUtility;
-using VelroLio;
 
 namespace CalroVex.MercuryTgaViews.Views.Calibrations.WeightCal
 {

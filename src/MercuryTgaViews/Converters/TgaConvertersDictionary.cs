@@ -1,0 +1,9 @@
+namespace CalroVex.MercuryTgaViews.Converters
+{
+    /// <summary>
+    /// The TGA value converters: no view uses one yet.
+    /// </summary>
+    public class TgaConvertersDictionary : System.Windows.ResourceDictionary
+    {
+    }
+}
