@@ -18,7 +18,7 @@ namespace CalroVex.MercuryTgaViews.Views
 
         private void OnIsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            ViewModel.VisibleChanged(Visibility == Visibility.Visible);
+            ViewModel.VisibleChanged((bool)e.NewValue);
         }
 
         private void OnLoaded(object sender, RoutedEventArgs e)
