@@ -42,12 +42,12 @@ namespace CalroVex.MercuryTgaViews.Views
 
         private void Button_Click_3(object sender, RoutedEventArgs e)
         {
-            ViewModel.Model.BlendingGdm.Gas3Type = (MercurySourceTwoGasType)(this.Gas3TypeComboBox.SelectedItem);
+            ViewModel.Model.BlendingGdm.Gas3Type = (MercurySourceTwoGasType)this.Gas3TypeComboBox.SelectedItem;
         }
 
         private void Button_Click_4(object sender, RoutedEventArgs e)
         {
-            ViewModel.Model.BlendingGdm.Gas4Type = (MercurySourceTwoGasType)(this.Gas4TypeComboBox.SelectedItem);
+            ViewModel.Model.BlendingGdm.Gas4Type = (MercurySourceTwoGasType)this.Gas4TypeComboBox.SelectedItem;
         }
     }
 }

@@ -28,7 +28,7 @@ namespace CalroVex.MercuryTgaViews.Views.Calibrations.CalibrationData
 			{
 				if (command.Response is TGATransducerGetWeightCalResponse response)
 				{
-					((ViewModel.Model.Transducer) as TGATransducerNode).WeightCal.AppliedCalibration = response;
+					(ViewModel.Model.Transducer as TGATransducerNode).WeightCal.AppliedCalibration = response;
 				}
 				else
 				{

@@ -31,7 +31,7 @@ namespace CalroVex.MercuryTgaViews.Views.Calibrations.WeightCal
 				_loadedOnce = true;
 			}
 			
-			if (((ViewModel.Model.PCU) as TGAPCUNode).SelectedAutoSamplerOption == TGAAutoSamplerOption.None)
+			if ((ViewModel.Model.PCU as TGAPCUNode).SelectedAutoSamplerOption == TGAAutoSamplerOption.None)
 			{
 				AutoTab.IsSelected = false;
 				SemiTab.IsSelected = true;
